@@ -1,0 +1,45 @@
+using System.Collections.Generic;
+
+namespace GalleRel.Logic
+{
+
+    /// <summary>
+    /// Same rows as the A106 10S table; only the name differs.
+    /// </summary>
+    public class oCollectionPipeSeccion_ASTM_A53_S_10S : oCollectionPipeSeccionNormaDesign
+    {
+        public oCollectionPipeSeccion_ASTM_A53_S_10S()
+        {
+            items = populate();
+        }
+
+        public override string getName()
+        {
+            // Two tables sharing this name would write the same CSV file.
+            return "MiroTo-ASTM-A53-S-10S";
+        }
+
+        public override List<oPipeSeccion> populate()
+        {
+            List<oPipeSeccion> lst = new List<oPipeSeccion>();
+            
+            // Rows are in ascending ND, and all values are in millimetres.
+            lst.Add(new oPipeSeccion(15, 21.3, 2.11));
+            lst.Add(new oPipeSeccion(20, 26.7, 2.11));
+            lst.Add(new oPipeSeccion(25, 33.4, 2.77));
+            lst.Add(new oPipeSeccion(32, 42.2, 2.77));
+            lst.Add(new oPipeSeccion(40, 48.3, 2.77));
+            lst.Add(new oPipeSeccion(50, 60.3, 2.77));
+            lst.Add(new oPipeSeccion(65, 73.0, 3.05));
+            lst.Add(new oPipeSeccion(80, 88.9, 3.05));
+            lst.Add(new oPipeSeccion(100, 114.3, 3.05));
+            lst.Add(new oPipeSeccion(125, 141.3, 3.40));
+            lst.Add(new oPipeSeccion(150, 168.3, 3.40));
+            lst.Add(new oPipeSeccion(200, 219.1, 3.76));
+            // ID: 273.1 - 2 × 4.19 = 264.72 mm.
+            lst.Add(new oPipeSeccion(250, 273.1, 4.19));
+            
+            return lst;
+        }
+    }
+}
