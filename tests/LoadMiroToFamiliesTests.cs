@@ -76,6 +76,19 @@ namespace GalleRel.Tests
             string[] lines = File.ReadAllLines(Path.Combine(tables, "MiroTo-UNE-EN-10217-1-FM.csv"));
             Assert.Equal(new[] { "MiroTo-UNE-EN-10217-1-FM", "", "ND (mm) ; OD (mm) ; TH (mm) ; ID (mm)", "15;21.3;2;17.3" }, lines.Take(4));
             Assert.Equal(16, lines.Length);
+            // The template was opened to be read, and is closed again.
+            File.Open(oAppManager.getInstance.files.miroToTemplate, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
+        }
+
+        [Fact]
+        public void TransferElement_TakesEachFragmentOfTheFilter()
+        {
+            RevitSession session = new RevitSession();
+            oRevitManager.create(new ExternalCommandData(session.uiApplication));
+
+            oTransferProjectData.transferElement<Material>(oAppManager.getInstance.files.miroToTemplate, "RAL3000;GALVANIZED");
+
+            Assert.Equal(new[] { "MiroTo-RAL3000", "MiroTo-GALVANIZED" }, new FilteredElementCollector(session.document).OfClass(typeof(Material)).Select(m => m.Name));
         }
 
         [Fact]

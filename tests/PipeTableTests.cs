@@ -25,6 +25,17 @@ namespace GalleRel.Tests
             Assert.Equal(13, table.getRows().Count);
             Assert.Equal("15;21.3;2.77;15.76", table.getRows()[0]);
             Assert.Equal("250;273.1;9.27;254.56", table.getRows()[12]);
+            foreach (oCollectionPipeSeccionNormaDesign table80S in new oCollectionPipeSeccionNormaDesign[] { new oCollectionPipeSeccion_ASTM_A106_S_80S(), new oCollectionPipeSeccion_ASTM_A53_S_80S(), new oCollectionPipeSeccion_ASTM_A53_W_80S() })
+            {
+                Assert.Equal("250;273.1;12.7;247.7", table80S.getRows()[12]);
+            }
+        }
+
+        [Fact]
+        public void RoundUpToTen_KeepsAMultipleOfTen()
+        {
+            Assert.Equal(20, 20.0.toRedondeoUp_10());
+            Assert.Equal(30, 21.0.toRedondeoUp_10());
         }
 
         [Fact]

@@ -37,7 +37,7 @@ namespace GalleRel.Logic
             // ID: 168.3 - 2 × 10.97 = 146.36 mm.
             lst.Add(new oPipeSeccion(150, 168.3, 10.97));
             lst.Add(new oPipeSeccion(200, 219.1, 12.70));
-            lst.Add(new oPipeSeccion(250, 273.1, 15.09));
+            lst.Add(new oPipeSeccion(250, 273.1, 12.70));
             
             return lst;
         }

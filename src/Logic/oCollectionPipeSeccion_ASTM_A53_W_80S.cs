@@ -36,8 +36,8 @@ namespace GalleRel.Logic
             lst.Add(new oPipeSeccion(125, 141.3, 9.53));
             lst.Add(new oPipeSeccion(150, 168.3, 10.97));
             lst.Add(new oPipeSeccion(200, 219.1, 12.70));
-            // ID: 273.1 - 2 × 15.09 = 242.92 mm.
-            lst.Add(new oPipeSeccion(250, 273.1, 15.09));
+            // ID: 273.1 - 2 × 12.70 = 247.70 mm.
+            lst.Add(new oPipeSeccion(250, 273.1, 12.70));
             
             return lst;
         }

@@ -76,7 +76,8 @@ namespace Autodesk.Revit.DB
         }
 
         /// <summary>
-        /// A detached duplicate, with its own parameters, for ElementTransformUtils to add.
+        /// A detached duplicate, with its own parameters, for ElementTransformUtils or
+        /// ElementType.Duplicate to add.
         /// </summary>
         internal virtual Element copy()
         {
@@ -113,6 +114,19 @@ namespace Autodesk.Revit.DB
             string value;
             mElement.mParameters.TryGetValue(mParameter, out value);
             return value;
+        }
+    }
+
+    /// <summary>
+    /// A type is copied within its document only by duplicating it under a new name.
+    /// </summary>
+    public class ElementType : Element
+    {
+        public ElementType Duplicate(string iName)
+        {
+            ElementType oCopy = (ElementType)copy();
+            oCopy.Name = iName;
+            return Document.add(oCopy);
         }
     }
 
@@ -162,6 +176,7 @@ namespace Autodesk.Revit.DB
         internal List<Element> mElements = new List<Element>();
         internal Transaction mTransaction;
         int mLastId;
+        readonly FileStream mFile;
 
         /// <summary>
         /// Reads a document file: one element a line, its class name, a space and its name.
@@ -170,7 +185,9 @@ namespace Autodesk.Revit.DB
         {
             Application = iApplication;
             PathName = iPathName;
-            foreach (string line in File.ReadAllLines(iPathName).Where(l => l.Trim().Length > 0))
+            // As Revit does, the file is held, and others may only read it, until Close.
+            mFile = new FileStream(iPathName, FileMode.Open, FileAccess.Read, FileShare.Read);
+            foreach (string line in new StreamReader(mFile).ReadToEnd().Split('\n').Where(l => l.Trim().Length > 0))
             {
                 string[] parts = line.Trim().Split(new[] { ' ' }, 2);
                 Type elementClass = new[] { "Autodesk.Revit.DB.", "Autodesk.Revit.DB.Plumbing." }.Select(ns => typeof(Element).Assembly.GetType(ns + parts[0]))
@@ -184,6 +201,17 @@ namespace Autodesk.Revit.DB
         public Application Application { get; }
 
         public string PathName { get; }
+
+        /// <summary>
+        /// Ends the document's part in the session and lets its file go; the stand-in saves
+        /// nothing.
+        /// </summary>
+        public bool Close(bool iSaveModified)
+        {
+            mFile.Dispose();
+            Application.mDocuments.Remove(this);
+            return true;
+        }
 
         public Element GetElement(ElementId iId)
         {
@@ -355,13 +383,6 @@ namespace Autodesk.Revit.DB
         }
     }
 
-    public class XYZ
-    {
-        public XYZ(double iX, double iY, double iZ)
-        {
-        }
-    }
-
     public class Transform
     {
         public static Transform Identity { get; } = new Transform();
@@ -392,15 +413,10 @@ namespace Autodesk.Revit.DB
     }
 
     /// <summary>
-    /// Types have no position, so the translation and the transform move nothing.
+    /// Types have no position, so the transform moves nothing.
     /// </summary>
     public static class ElementTransformUtils
     {
-        public static ICollection<ElementId> CopyElement(Document iDocument, ElementId iElementId, XYZ iTranslation)
-        {
-            return new List<ElementId> { iDocument.add(iDocument.GetElement(iElementId).copy()).Id };
-        }
-
         /// <summary>
         /// Where the destination already has an element of that class and name and the handler
         /// answers UseDestinationTypes, that element is kept and no copy is made.

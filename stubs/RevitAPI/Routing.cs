@@ -135,7 +135,7 @@ namespace Autodesk.Revit.DB
 
 namespace Autodesk.Revit.DB.Plumbing
 {
-    public class PipeType : Element
+    public class PipeType : ElementType
     {
         internal PipeType()
         {

@@ -40,9 +40,16 @@ namespace Autodesk.Revit.ApplicationServices
 
         public string Username { get; } = Environment.UserName;
 
+        /// <summary>
+        /// The session keeps each document it opens until it is closed.
+        /// </summary>
+        internal readonly List<Document> mDocuments = new List<Document>();
+
         public Document OpenDocumentFile(string iFileName)
         {
-            return new Document(this, iFileName);
+            Document oDocument = new Document(this, iFileName);
+            mDocuments.Add(oDocument);
+            return oDocument;
         }
     }
 

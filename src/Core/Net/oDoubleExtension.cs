@@ -40,7 +40,7 @@ namespace GalleRel.Core.Net
 
         public static double toRedondeoUp_10(this double i)
         {
-            return (10 - (i % 10)) + i;
+            return Math.Ceiling(i / 10) * 10;
         }
         /// <summary>
         /// Rounds up to the next multiple of 5: 12 gives 15, and 15 stays 15.

@@ -38,15 +38,9 @@ namespace GalleRel.Core.Revit
                     ElementId pipeTypeId = collector.OfClass(typeof(PipeType)).FirstElementId();
                     Autodesk.Revit.DB.Plumbing.PipeType oPipeTypeOriginal = oElement.castTo_Generic<PipeType>(pipeTypeId);
 
-                    // Duplica el tipo de tubería seleccionado
-                    XYZ point = new XYZ(0, 0, 0);
-                    // Copying with a zero offset duplicates the type. The ids returned are those
-                    // of the new elements.
-                    ICollection<ElementId> newPipeIds = ElementTransformUtils.CopyElement(
-                                        doc, pipeTypeId, point);
-
-                    // Se asume que sólo se copió un elemento
-                    PipeType pipeType = doc.GetElement(newPipeIds.First()) as PipeType;
+                    // Duplica el tipo de tubería seleccionado. A type can't be copied as an
+                    // element is, so the type duplicates itself under the new name.
+                    PipeType pipeType = oPipeTypeOriginal.Duplicate(nombreTipoTuberia) as PipeType;
 
                     // Nombre al tipo de tubería duplicado
                     pipeType.Name = nombreTipoTuberia;

@@ -4,6 +4,7 @@ using Autodesk.Revit.UI.Events;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace GalleRel.Core.Revit
@@ -24,30 +25,36 @@ namespace GalleRel.Core.Revit
             var oDocDestino = oRevitManager.getInstance.getDocument();
             var oDocOrigen = oRevitManager.getInstance.getApplication().OpenDocumentFile(iFileSource);
 
-            ICollection<ElementId> filtrados = new Collection<ElementId>();
-            var collector = new FilteredElementCollector(oDocOrigen);
-            foreach (Element element in collector.OfClass(typeof(T))) {
-                // The filter is one substring, so a ';' in it is matched as a literal character,
-                // not as a separator.
-                if (element.Name.Contains(iNameFiltroContains)) {
-                    filtrados.Add(element.Id);
+            // The source document is closed, unsaved, whatever happens, so it doesn't stay
+            // loaded in the session holding its file.
+            try {
+                ICollection<ElementId> filtrados = new Collection<ElementId>();
+                var collector = new FilteredElementCollector(oDocOrigen);
+                foreach (Element element in collector.OfClass(typeof(T))) {
+                    // Each ';'-separated fragment is a substring of its own; any one of them
+                    // is a match.
+                    if (iNameFiltroContains.Split(';').Any(iFiltro => element.Name.Contains(iFiltro))) {
+                        filtrados.Add(element.Id);
+                    }
                 }
-            }
 
-            // With no match, no transaction is opened and nothing is copied.
-            if (filtrados.Count > 0) {
-                CopyPasteOptions cpOptions = new CopyPasteOptions();
-                // When a copied type's name already exists in the destination, the destination
-                // type is kept as it is.
-                cpOptions.SetDuplicateTypeNamesHandler(new duplicateIgnoreTypeNameHandler());
+                // With no match, no transaction is opened and nothing is copied.
+                if (filtrados.Count > 0) {
+                    CopyPasteOptions cpOptions = new CopyPasteOptions();
+                    // When a copied type's name already exists in the destination, the destination
+                    // type is kept as it is.
+                    cpOptions.SetDuplicateTypeNamesHandler(new duplicateIgnoreTypeNameHandler());
 
-                using (Transaction t = new Transaction(oDocDestino, "Init....")) {
-                    t.Start();
-                    // Identity transform: types have no position, so nothing is moved.
-                    ElementTransformUtils.CopyElements(oDocOrigen, filtrados, oDocDestino, Transform.Identity, cpOptions);
-                    t.Commit();
+                    using (Transaction t = new Transaction(oDocDestino, "Init....")) {
+                        t.Start();
+                        // Identity transform: types have no position, so nothing is moved.
+                        ElementTransformUtils.CopyElements(oDocOrigen, filtrados, oDocDestino, Transform.Identity, cpOptions);
+                        t.Commit();
 
+                    }
                 }
+            } finally {
+                oDocOrigen.Close(false);
             }
         }
 
