@@ -42,9 +42,6 @@ namespace GalleRel.Core.Revit
                     // element is, so the type duplicates itself under the new name.
                     PipeType pipeType = oPipeTypeOriginal.Duplicate(nombreTipoTuberia) as PipeType;
 
-                    // Nombre al tipo de tubería duplicado
-                    pipeType.Name = nombreTipoTuberia;
-
                     
                     t.Commit();
                     return pipeType;

@@ -30,10 +30,11 @@ namespace GalleRel.Core.Revit
             try {
                 ICollection<ElementId> filtrados = new Collection<ElementId>();
                 var collector = new FilteredElementCollector(oDocOrigen);
+                // Each ';'-separated fragment is a substring of its own; any one of them is a
+                // match.
+                string[] filtros = iNameFiltroContains.Split(';');
                 foreach (Element element in collector.OfClass(typeof(T))) {
-                    // Each ';'-separated fragment is a substring of its own; any one of them
-                    // is a match.
-                    if (iNameFiltroContains.Split(';').Any(iFiltro => element.Name.Contains(iFiltro))) {
+                    if (filtros.Any(iFiltro => element.Name.Contains(iFiltro))) {
                         filtrados.Add(element.Id);
                     }
                 }
