@@ -18,7 +18,7 @@ namespace GalleRel.Cmd
         {
             try
             {
-                Forms.frmAbout frm = new Forms.frmAbout(oAppManager.getInstance.appNombreAndVersion, "[001-A01]", "2024-02-07");
+                Forms.frmAbout frm = new Forms.frmAbout(oAppManager.getInstance.appNombreAndVersion, oAppManager.appVersion, oAppManager.appDate);
                 frm.ShowDialog();
             }
             catch (Exception ex)
