@@ -56,7 +56,7 @@ namespace GalleRel.Core.Revit
                 return eRevitLanguaje.other;
         }
         #region "Variables"
-        Autodesk.Revit.UI.UIApplication mCommandData = null;
+        Autodesk.Revit.UI.UIApplication mUIApplication = null;
         #endregion
 
         #region"Constructor"
@@ -65,7 +65,7 @@ namespace GalleRel.Core.Revit
         /// </summary>
         oRevitManager(Autodesk.Revit.ApplicationServices.Application iApplication)
         {
-            this.mCommandData = new Autodesk.Revit.UI.UIApplication(iApplication);
+            this.mUIApplication = new Autodesk.Revit.UI.UIApplication(iApplication);
         }
 
         private void Application_FailuresProcessing(object sender, Autodesk.Revit.DB.Events.FailuresProcessingEventArgs e)
@@ -97,7 +97,7 @@ namespace GalleRel.Core.Revit
 
         oRevitManager(Autodesk.Revit.UI.ExternalCommandData iCommandData)
         {
-            this.mCommandData = iCommandData.Application;
+            this.mUIApplication = iCommandData.Application;
         }
         #endregion
 
@@ -108,17 +108,17 @@ namespace GalleRel.Core.Revit
         /// </summary>
         public Autodesk.Revit.DB.Document getDocument()
         {
-            return mCommandData.ActiveUIDocument.Document;
+            return mUIApplication.ActiveUIDocument.Document;
         }
 
         public Autodesk.Revit.UI.UIDocument getUiDocument()
         {
-            return mCommandData.ActiveUIDocument;
+            return mUIApplication.ActiveUIDocument;
         }
 
         public Autodesk.Revit.UI.UIApplication GetUIApplication()
         {
-            return mCommandData;
+            return mUIApplication;
         }
 
         /// <summary>
@@ -139,7 +139,7 @@ namespace GalleRel.Core.Revit
 
         public Autodesk.Revit.ApplicationServices.Application getApplication()
         {
-            return mCommandData.Application;
+            return mUIApplication.Application;
         }
 
         public void deleteElement(Autodesk.Revit.DB.ElementId iIdElement)
