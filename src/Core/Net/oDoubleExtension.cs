@@ -15,8 +15,7 @@ namespace GalleRel.Core.Net
         /// </summary>
         public static int convert_Int(this double iDouble)
         {
-            int a = Convert.ToInt32(iDouble);
-            return a;
+            return Convert.ToInt32(iDouble);
         }
 
         public static int toRedondeoUp_INT(this double i)

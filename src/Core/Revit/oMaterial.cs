@@ -15,10 +15,9 @@ namespace GalleRel.Core.Revit
         /// </summary>
         public static Material getMaterial(string iNombreMaterial) {
             var collector = new FilteredElementCollector(oRevitManager.getInstance.getDocument());
-            var materiales = collector.OfClass(typeof(Material)).ToElements()
-                                                                .Cast<Material>()
-                                                                .Single(m => m.Name == iNombreMaterial);
-            return materiales;
+            return collector.OfClass(typeof(Material)).ToElements()
+                                                      .Cast<Material>()
+                                                      .Single(m => m.Name == iNombreMaterial);
         }
         
     }

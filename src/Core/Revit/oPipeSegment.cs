@@ -45,7 +45,6 @@ namespace GalleRel.Core.Revit
                                                                , Material iMaterial 
                                                                , PipeScheduleType iPipeSchudele 
                                                                , List<MEPSize> iLstMepSize) {
-            Document oDoc = oRevitManager.getInstance.getDocument();
             using (Transaction t = new Transaction(oRevitManager.getInstance.getDocument(), "Create Pipe Segment")) {
                 t.Start();
                 var oPS = createPipeSegment(iName, iMaterial, iPipeSchudele, iLstMepSize);

@@ -73,11 +73,9 @@ namespace GalleRel.Core.Revit
             RoutingPreferenceRule iRPR = iPipeType.RoutingPreferenceManager.GetRule(RoutingPreferenceRuleGroupType.PipeSegment, iIndex);
             Segment oSegmentoTuberia = oRevitManager.getInstance.getDocument().GetElement(iRPR.MEPPartId) as Segment;
             var lstMEPSizes = new List<oLongitud>();
-            oLongitud oLongitudMEPSize ;
             foreach (var iSize in oSegmentoTuberia.GetSizes()) {
                 // Nominal diameters come in feet, so 0.25 ft converts to 76.2 mm.
-                oLongitudMEPSize = oLongitud.fromPies(iSize.NominalDiameter);
-                lstMEPSizes.Add(oLongitudMEPSize);
+                lstMEPSizes.Add(oLongitud.fromPies(iSize.NominalDiameter));
             }
             return lstMEPSizes;
         }

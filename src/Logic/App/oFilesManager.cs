@@ -51,8 +51,7 @@ namespace GalleRel.Logic.App
             get
             {
 
-                string lFieldPath = oRevitManager.getInstance.getFilePath_CurrentDocument();
-                return lFieldPath;
+                return oRevitManager.getInstance.getFilePath_CurrentDocument();
             }
 
         }
