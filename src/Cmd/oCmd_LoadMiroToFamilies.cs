@@ -32,18 +32,18 @@ namespace GalleRel.Cmd
 
                 // The same list is used twice: each pipe type is created here and writes its table
                 // further down.
-                var lstPpte = Logic.Factory.oFactoryPipeTypeMiroTo.getLstPipeTypeMiroToALL();
-                lstPpte.ForEach(p => p.create());
+                var lstPipeTypeMiroTo = Logic.Factory.oFactoryPipeTypeMiroTo.getLstPipeTypeMiroToALL();
+                lstPipeTypeMiroTo.ForEach(p => p.create());
 
                 // Segments whose name contains "(" are deleted only after the pipe types above
                 // have been created.
-                var lstIdPsn = oPipeSegment.getLstPipeSegment_NameContains("(").Cast<Element>().ToList();
-                oElement.delete(lstIdPsn);
+                var lstPipeSegment = oPipeSegment.getLstPipeSegment_NameContains("(").Cast<Element>().ToList();
+                oElement.delete(lstPipeSegment);
         
 
 
                 var miFolder = oAppManager.getInstance.files.folderPipeTables;
-                lstPpte.ForEach(p => p.writeFile(miFolder));
+                lstPipeTypeMiroTo.ForEach(p => p.writeFile(miFolder));
 
 
 
